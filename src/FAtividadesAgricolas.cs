@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.Linq;
-using DataTransfer.DTO.AtividadesAgricolasDTO;
+using static DataTransfer.DTO.AtividadesAgricolasDTO;
 using Infra.Type;
 using DataTransfer.DTO.FiltroAtividadesAgricolasDTO;
 using Facilities.classes;
@@ -207,7 +207,7 @@ namespace RenvoLio
             var item = new ItemDTO(current);
 
             // Exibe o formulário para editar os dados da atividade
-            item.State = State.INS;
+            item.State = State.INSERT;
             var form = new FEditaAtividadeAgricola(manager.Dto.DuracaoMaximaDeAtividade, manager.GetItemLavoura(current).Descricao, item);
             if ( form.ShowDialog() == DialogResult.OK )
             {

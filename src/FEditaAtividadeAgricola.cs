@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DataTransfer.DTO;
-using DataTransfer.DTO.AtividadesAgricolasDTO;
+using static DataTransfer.DTO.AtividadesAgricolasDTO;
 using Facilities.Caches;
 using IxsaVan.generico;
 using IxsaVan.selecao;

@@ -8,7 +8,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using WebserviceClients;
+using Services = WebserviceClients.Services;
 
 namespace RenvoLio
 {

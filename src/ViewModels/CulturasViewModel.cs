@@ -65,7 +65,7 @@ namespace RenvoLio.ViewModels
 
                 // Always sorts descending. Calling again with the same property gives the same
                 // order.
-                CulturasVM.Sort(nomeDaPropriedade, Infra.Sort.Enum.ListSortDirection.Descending);
+                CulturasVM.Sort(nomeDaPropriedade, ListSortDirection.Descending);
 
                 view.showDefaultCursor();
             }

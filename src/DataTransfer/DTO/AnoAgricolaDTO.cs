@@ -1,0 +1,9 @@
+namespace DataTransfer.DTO
+{
+    public class AnoAgricolaDTO
+    {
+        public int Id { get; set; }
+        // e.g. "2025/2026"
+        public string AnoFormatado { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataTransfer.DTO
+{
+    public class UnidadeDeNegocioDTO
+    {
+        public int Id { get; set; }
+        public int IdEmpresa { get; set; }
+        public string Nome { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Domain.entity
+{
+    public class Fazenda
+    {
+        public int Id { get; set; }
+        public string Nome { get; set; }
+        public int IdEmpresa { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace GRBase.components
+{
+    public class NumericTextBox : IxsaVan.components.NumericTextBox
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace GRBase.generico
+{
+    public class GenericFormChild : IxsaVan.generico.GenericFormChild, IView
+    {
+    }
+}

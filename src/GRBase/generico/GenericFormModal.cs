@@ -1,0 +1,6 @@
+namespace GRBase.generico
+{
+    public class GenericFormModal : IxsaVan.generico.GenericFormModal, IView
+    {
+    }
+}

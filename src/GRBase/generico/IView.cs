@@ -1,0 +1,6 @@
+namespace GRBase.generico
+{
+    public interface IView : IxsaVan.generico.IView
+    {
+    }
+}

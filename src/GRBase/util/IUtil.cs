@@ -1,0 +1,6 @@
+namespace GRBase.util
+{
+    internal interface IUtil
+    {
+    }
+}
