@@ -16,7 +16,7 @@ namespace RenvoLio
         {
             Text = Context.NomeDoAplicativo + " - " + Login.NomeDoUsuario;
             IsMdiContainer = true;
-            WindowState = FormWindowState.Maximized;
+            Size = new System.Drawing.Size(1100, 720);
             MainMenuStrip = menu;
             Controls.Add(menu);
         }
