@@ -14,8 +14,9 @@ using Xunit;
 namespace RenvoLio.Tests
 {
     /// <summary>
-    /// Starts the backend stand-in inside the test process on a free loopback port with
-    /// dados.json, points RestClient at it and logs in as the user with every right.
+    /// Starts the backend stand-in inside the test process on a free loopback port with a fresh
+    /// copy of dados.json, points RestClient at it and logs in as the user with every right.
+    /// Each test class that takes it as its IClassFixture gets its own data.
     /// </summary>
     public class Backend : IDisposable
     {
@@ -38,7 +39,4 @@ namespace RenvoLio.Tests
 
         public void Dispose() => Servico.Para();
     }
-
-    [CollectionDefinition("Backend")]
-    public class BackendCollection : ICollectionFixture<Backend> { }
 }

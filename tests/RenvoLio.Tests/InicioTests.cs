@@ -6,8 +6,7 @@ using Xunit;
 
 namespace RenvoLio.Tests
 {
-    [Collection("Backend")]
-    public class InicioTests
+    public class InicioTests : IClassFixture<Backend>
     {
         public InicioTests(Backend backend) { }
 
