@@ -31,6 +31,18 @@ namespace WebserviceClients.Services
         public static void DesativaFazenda(string sessionId, int idFazenda)
             => post(nameof(DesativaFazenda), new { sessionId, idFazenda });
 
+        public static EditaFazendaDTO ConsultaEditaFazendaDTO(string sessionId, int idFazenda)
+            => post<EditaFazendaDTO>(nameof(ConsultaEditaFazendaDTO), new { sessionId, idFazenda });
+
+        public static FazendasDTO.FazendaDTO SalvaFazenda(string sessionId, EditaFazendaDTO.FazendaDTO fazenda)
+            => post<FazendasDTO.FazendaDTO>(nameof(SalvaFazenda), new { sessionId, fazenda });
+
+        public static EditaTalhaoDTO.TalhaoDTO[] ListaTalhoesDaFazenda(string sessionId, int idFazenda)
+            => post<EditaTalhaoDTO.TalhaoDTO[]>(nameof(ListaTalhoesDaFazenda), new { sessionId, idFazenda });
+
+        public static void ExcluiTalhao(string sessionId, int idTalhao)
+            => post(nameof(ExcluiTalhao), new { sessionId, idTalhao });
+
         public static LavouraDTO[] ListaLavourasDTO(string sessionId, int idAnoAgricola, string safra)
             => post<LavouraDTO[]>(nameof(ListaLavourasDTO), new { sessionId, idAnoAgricola, safra });
 
