@@ -185,85 +185,85 @@ namespace RenvoLio
 
             public virtual decimal AreaDaLavoura => Item.AreaDaLavoura;
 
-            public virtual decimal? Coeficiente00 => Item.Coeficientes[0];
+            public virtual decimal? Coeficiente00 { get => Item.Coeficientes[0]; set => Item.Coeficientes[0] = value; }
 
-            public virtual decimal? Coeficiente01 => Item.Coeficientes[1];
+            public virtual decimal? Coeficiente01 { get => Item.Coeficientes[1]; set => Item.Coeficientes[1] = value; }
 
-            public virtual decimal? Coeficiente02 => Item.Coeficientes[2];
+            public virtual decimal? Coeficiente02 { get => Item.Coeficientes[2]; set => Item.Coeficientes[2] = value; }
 
-            public virtual decimal? Coeficiente03 => Item.Coeficientes[3];
+            public virtual decimal? Coeficiente03 { get => Item.Coeficientes[3]; set => Item.Coeficientes[3] = value; }
 
-            public virtual decimal? Coeficiente04 => Item.Coeficientes[4];
+            public virtual decimal? Coeficiente04 { get => Item.Coeficientes[4]; set => Item.Coeficientes[4] = value; }
 
-            public virtual decimal? Coeficiente05 => Item.Coeficientes[5];
+            public virtual decimal? Coeficiente05 { get => Item.Coeficientes[5]; set => Item.Coeficientes[5] = value; }
 
-            public virtual decimal? Coeficiente06 => Item.Coeficientes[6];
+            public virtual decimal? Coeficiente06 { get => Item.Coeficientes[6]; set => Item.Coeficientes[6] = value; }
 
-            public virtual decimal? Coeficiente07 => Item.Coeficientes[7];
+            public virtual decimal? Coeficiente07 { get => Item.Coeficientes[7]; set => Item.Coeficientes[7] = value; }
 
-            public virtual decimal? Coeficiente08 => Item.Coeficientes[8];
+            public virtual decimal? Coeficiente08 { get => Item.Coeficientes[8]; set => Item.Coeficientes[8] = value; }
 
-            public virtual decimal? Coeficiente09 => Item.Coeficientes[9];
+            public virtual decimal? Coeficiente09 { get => Item.Coeficientes[9]; set => Item.Coeficientes[9] = value; }
 
-            public virtual decimal? Coeficiente10 => Item.Coeficientes[10];
+            public virtual decimal? Coeficiente10 { get => Item.Coeficientes[10]; set => Item.Coeficientes[10] = value; }
 
-            public virtual decimal? Coeficiente11 => Item.Coeficientes[11];
+            public virtual decimal? Coeficiente11 { get => Item.Coeficientes[11]; set => Item.Coeficientes[11] = value; }
 
-            public virtual decimal? Coeficiente12 => Item.Coeficientes[12];
+            public virtual decimal? Coeficiente12 { get => Item.Coeficientes[12]; set => Item.Coeficientes[12] = value; }
 
-            public virtual decimal? Coeficiente13 => Item.Coeficientes[13];
+            public virtual decimal? Coeficiente13 { get => Item.Coeficientes[13]; set => Item.Coeficientes[13] = value; }
 
-            public virtual decimal? Coeficiente14 => Item.Coeficientes[14];
+            public virtual decimal? Coeficiente14 { get => Item.Coeficientes[14]; set => Item.Coeficientes[14] = value; }
 
-            public virtual decimal? Coeficiente15 => Item.Coeficientes[15];
+            public virtual decimal? Coeficiente15 { get => Item.Coeficientes[15]; set => Item.Coeficientes[15] = value; }
 
-            public virtual decimal? Coeficiente16 => Item.Coeficientes[16];
+            public virtual decimal? Coeficiente16 { get => Item.Coeficientes[16]; set => Item.Coeficientes[16] = value; }
 
-            public virtual decimal? Coeficiente17 => Item.Coeficientes[17];
+            public virtual decimal? Coeficiente17 { get => Item.Coeficientes[17]; set => Item.Coeficientes[17] = value; }
 
-            public virtual decimal? Coeficiente18 => Item.Coeficientes[18];
+            public virtual decimal? Coeficiente18 { get => Item.Coeficientes[18]; set => Item.Coeficientes[18] = value; }
 
-            public virtual decimal? Coeficiente19 => Item.Coeficientes[19];
+            public virtual decimal? Coeficiente19 { get => Item.Coeficientes[19]; set => Item.Coeficientes[19] = value; }
 
-            public virtual decimal? Coeficiente20 => Item.Coeficientes[20];
+            public virtual decimal? Coeficiente20 { get => Item.Coeficientes[20]; set => Item.Coeficientes[20] = value; }
 
-            public virtual decimal? Coeficiente21 => Item.Coeficientes[21];
+            public virtual decimal? Coeficiente21 { get => Item.Coeficientes[21]; set => Item.Coeficientes[21] = value; }
 
-            public virtual decimal? Coeficiente22 => Item.Coeficientes[22];
+            public virtual decimal? Coeficiente22 { get => Item.Coeficientes[22]; set => Item.Coeficientes[22] = value; }
 
-            public virtual decimal? Coeficiente23 => Item.Coeficientes[23];
+            public virtual decimal? Coeficiente23 { get => Item.Coeficientes[23]; set => Item.Coeficientes[23] = value; }
 
-            public virtual decimal? Coeficiente24 => Item.Coeficientes[24];
+            public virtual decimal? Coeficiente24 { get => Item.Coeficientes[24]; set => Item.Coeficientes[24] = value; }
 
-            public virtual decimal? Coeficiente25 => Item.Coeficientes[25];
+            public virtual decimal? Coeficiente25 { get => Item.Coeficientes[25]; set => Item.Coeficientes[25] = value; }
 
-            public virtual decimal? Coeficiente26 => Item.Coeficientes[26];
+            public virtual decimal? Coeficiente26 { get => Item.Coeficientes[26]; set => Item.Coeficientes[26] = value; }
 
-            public virtual decimal? Coeficiente27 => Item.Coeficientes[27];
+            public virtual decimal? Coeficiente27 { get => Item.Coeficientes[27]; set => Item.Coeficientes[27] = value; }
 
-            public virtual decimal? Coeficiente28 => Item.Coeficientes[28];
+            public virtual decimal? Coeficiente28 { get => Item.Coeficientes[28]; set => Item.Coeficientes[28] = value; }
 
-            public virtual decimal? Coeficiente29 => Item.Coeficientes[29];
+            public virtual decimal? Coeficiente29 { get => Item.Coeficientes[29]; set => Item.Coeficientes[29] = value; }
 
-            public virtual decimal? Coeficiente30 => Item.Coeficientes[30];
+            public virtual decimal? Coeficiente30 { get => Item.Coeficientes[30]; set => Item.Coeficientes[30] = value; }
 
-            public virtual decimal? Coeficiente31 => Item.Coeficientes[31];
+            public virtual decimal? Coeficiente31 { get => Item.Coeficientes[31]; set => Item.Coeficientes[31] = value; }
 
-            public virtual decimal? Coeficiente32 => Item.Coeficientes[32];
+            public virtual decimal? Coeficiente32 { get => Item.Coeficientes[32]; set => Item.Coeficientes[32] = value; }
 
-            public virtual decimal? Coeficiente33 => Item.Coeficientes[33];
+            public virtual decimal? Coeficiente33 { get => Item.Coeficientes[33]; set => Item.Coeficientes[33] = value; }
 
-            public virtual decimal? Coeficiente34 => Item.Coeficientes[34];
+            public virtual decimal? Coeficiente34 { get => Item.Coeficientes[34]; set => Item.Coeficientes[34] = value; }
 
-            public virtual decimal? Coeficiente35 => Item.Coeficientes[35];
+            public virtual decimal? Coeficiente35 { get => Item.Coeficientes[35]; set => Item.Coeficientes[35] = value; }
 
-            public virtual decimal? Coeficiente36 => Item.Coeficientes[36];
+            public virtual decimal? Coeficiente36 { get => Item.Coeficientes[36]; set => Item.Coeficientes[36] = value; }
 
-            public virtual decimal? Coeficiente37 => Item.Coeficientes[37];
+            public virtual decimal? Coeficiente37 { get => Item.Coeficientes[37]; set => Item.Coeficientes[37] = value; }
 
-            public virtual decimal? Coeficiente38 => Item.Coeficientes[38];
+            public virtual decimal? Coeficiente38 { get => Item.Coeficientes[38]; set => Item.Coeficientes[38] = value; }
 
-            public virtual decimal? Coeficiente39 => Item.Coeficientes[39];
+            public virtual decimal? Coeficiente39 { get => Item.Coeficientes[39]; set => Item.Coeficientes[39] = value; }
 
             public virtual decimal CustoDaLavoura
             {

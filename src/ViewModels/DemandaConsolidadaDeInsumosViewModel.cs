@@ -150,7 +150,10 @@ namespace RenvoLio.ViewModels
             try
             {
                 view.showWaitCursor();
+                var sumario = Detalhes.OfType<Sumario>().ToList();
+                sumario.ForEach(Detalhes.RemoveItem);
                 Detalhes.Sort(nomeDaPropriedade);
+                sumario.ForEach(Detalhes.AddItem);
                 view.showDefaultCursor();
             }
             catch (Exception ex)

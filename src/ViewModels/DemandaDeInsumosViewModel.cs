@@ -176,9 +176,12 @@ namespace RenvoLio.ViewModels
             try
             {
                 view.showWaitCursor();
-                // Sorting is always descending. The summary row is part of the list, so it is
-                // sorted along with the others.
+                // Sorting is always descending. The summary row is taken out first and put back
+                // after, so it stays at the bottom.
+                var sumario = Detalhes.OfType<Sumario>().ToList();
+                sumario.ForEach(Detalhes.RemoveItem);
                 Detalhes.Sort(nomeDaPropriedade, ListSortDirection.Descending);
+                sumario.ForEach(Detalhes.AddItem);
                 view.showDefaultCursor();
             }
             catch (Exception ex)

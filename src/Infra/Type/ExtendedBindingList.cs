@@ -7,12 +7,18 @@ using System.Reflection;
 
 namespace Infra.Type
 {
-    public class ExtendedBindingList<T> : BindingList<T>
+    public class ExtendedBindingList<T> : BindingList<T>, ITypedList
     {
         private List<T> todos = new List<T>();
         private bool interno;
 
         public void AddItem(T item) => Add(item);
+
+        // The columns are T's properties even when the first row is a subclass (Mono reads them
+        // from the first row otherwise).
+        public PropertyDescriptorCollection GetItemProperties(PropertyDescriptor[] listAccessors) => TypeDescriptor.GetProperties(typeof(T));
+
+        public string GetListName(PropertyDescriptor[] listAccessors) => typeof(T).Name;
 
         public void InsertNewItem(int indice, T item) => Insert(indice, item);
 
