@@ -130,8 +130,6 @@ namespace RenvoLio.ViewModels
                 // the editor works on (Cobertura and Comercial as numbers, for example).
                 var cultura = PlanejamentoAgricola.ConsultaCultura(Login.SessionId, viewModel.IdCultura);
                 if (cultura == null) throw new Exception("Cultura não encontrada!");
-                // The cursor is reset only on the success path, and this method has no finally
-                // block. If the lookup throws, the cursor is never reset.
                 view.showDefaultCursor();
 
                 if (!view.EditaCultura(cultura, false))
@@ -154,6 +152,10 @@ namespace RenvoLio.ViewModels
                 
                 view.showMessage(ex);
             }
+            finally
+            {
+                view.showDefaultCursor();
+            }
         }
 
         public void ExcluiCultura(int indice)
@@ -174,11 +176,9 @@ namespace RenvoLio.ViewModels
                 // both lists stay as they were.
                 PlanejamentoAgricola.ExcluiCultura(Login.SessionId, cultura.IdCultura);
 
-                // Removing at the same index from culturas.Itens and CulturasVM assumes both lists
-                // keep the same order. That holds after carregaCulturas and IncluiCultura, but
-                // Ordena reorders only CulturasVM, so after a sort this index can remove a
-                // different item from culturas.Itens.
-                culturas.Itens.RemoveAt(indice);
+                // Ordena reorders only CulturasVM, so culturas.Itens loses the row's own Item, not
+                // the one at the same index.
+                culturas.Itens.Remove(cultura.Cultura);
                 CulturasVM.RemoveAt(indice);
 
                 CacheLocal.Culturas = null;
@@ -217,6 +217,10 @@ namespace RenvoLio.ViewModels
                 if (ex is ArgumentOutOfRangeException) return;
 
                 view.showMessage(ex);
+            }
+            finally
+            {
+                view.showDefaultCursor();
             }
         }
 

@@ -16,6 +16,9 @@ namespace WebserviceClients.Services
         public static CulturaDTO ConsultaCultura(string sessionId, int idCultura)
             => post<CulturaDTO>(nameof(ConsultaCultura), new { sessionId, idCultura });
 
+        public static int SalvaCultura(string sessionId, CulturaDTO cultura)
+            => post<int>(nameof(SalvaCultura), new { sessionId, cultura });
+
         public static void ExcluiCultura(string sessionId, int idCultura)
             => post(nameof(ExcluiCultura), new { sessionId, idCultura });
 
