@@ -27,6 +27,7 @@ namespace RenvoLio
             MainMenuStrip = menu;
             Controls.Add(menu);
             adiciona("Fazendas", () => new FFazendas().Show());
+            adiciona("Culturas", () => new FCulturas().Show());
             adiciona("Orçamento agrícola", abreOrcamentoAgricola);
             adiciona("Demanda de insumos", () => new FDemandaDeInsumos().Show());
             adiciona("Demanda consolidada de insumos", () => new FDemandaConsolidadaDeInsumos().Show());
