@@ -6,5 +6,6 @@ namespace RenvoLio.Interfaces
     public interface ILavouraView : IxsaVan.generico.IView
     {
         bool EditaVariedade(DataTransfer.DTO.VariedadeDTO variedade);
+        System.Windows.Forms.DialogResult DialogResult { get; set; }
     }
 }

@@ -163,6 +163,7 @@ namespace RenvoLio.ViewModels
             // bindings to Filtro stay valid; notifications are then raised by hand because the
             // setters are bypassed.
             FiltroDeLavourasDTO.Copia(cloneDoFiltro, Filtro);
+            anoAgricola = null;
             notify("IdAnoAgricola");
             notify("Safra");
         }
@@ -197,9 +198,12 @@ namespace RenvoLio.ViewModels
             try
             {
                 view.showWaitCursor();
-                // Always sorts in descending order. Sorting through the binding list also moves
-                // the totals row unless the list keeps it in place.
+                // Always sorts in descending order. The totals row is taken out before sorting and
+                // appended again afterwards, so it stays last.
+                var sumario = Detalhes.Last();
+                Detalhes.RemoveItem(sumario);
                 Detalhes.Sort(nomeDaPropriedade, ListSortDirection.Descending);
+                Detalhes.AddItem(sumario);
                 view.showDefaultCursor();
             }
             catch (Exception excecao)
@@ -308,6 +312,10 @@ namespace RenvoLio.ViewModels
             {
                 if (excecao is ArgumentOutOfRangeException) return;
                 view.showMessage(excecao);
+            }
+            finally
+            {
+                view.showDefaultCursor();
             }
         }
 
@@ -513,6 +521,7 @@ namespace RenvoLio.ViewModels
             lavoura.NomeDaFazenda = editaLavoura.Lavoura.NomeFazenda;
             lavoura.NomeVariedade = editaLavoura.Lavoura.NomeDaVaridade;
             lavoura.NomeTalhao = editaLavoura.Lavoura.NomeTalhao;
+            lavoura.NomeCultura = editaLavoura.Lavoura.NomeCultura;
             lavoura.NumeroDaInscricaoEstadual = editaLavoura.Lavoura.NumeroDaInscricaoEstadual;
             lavoura.OrdemDePlantio = editaLavoura.Lavoura.Ordem;
             lavoura.PercentagemColhida = editaLavoura.Lavoura.PercentagemColhida;

@@ -15,7 +15,7 @@ namespace Servidor
             Rota("Cadastros/GruposDeEstoque", r => Dados.GruposDeEstoque);
             Rota("Cadastros/ItensDeEstoque", r => Dados.ItensDeEstoque);
             Rota("Cadastros/ContasContabeis", r => Dados.ContasContabeis);
-            Rota("Cadastros/Fazendas", r => Dados.Fazendas.Select(f => new Domain.entity.Fazenda { Id = f.Id, Nome = f.Nome, IdEmpresa = f.IdEmpresa }).ToList());
+            Rota("Cadastros/Fazendas", r => Dados.Fazendas.Select(f => new Domain.entity.Fazenda { Id = f.Id, Nome = f.Nome, IdEmpresa = f.IdEmpresa, NumeroDaInscricaoEstadual = f.NumeroDaInscricaoEstadual }).ToList());
             Rota("Cadastros/Culturas", r => Dados.Culturas);
             Rota("Cadastros/Variedades", r => Dados.Variedades);
             Rota("Cadastros/Lavouras", r => Dados.Lavouras.Select(l => new Domain.entity.Lavoura
@@ -23,7 +23,7 @@ namespace Servidor
                 Id = l.IdLavoura,
                 IdAnoAgricola = l.IdAnoAgricola,
                 Safra = l.Safra,
-                Descricao = l.CodigoTalhao + " - " + l.NomeTalhao
+                Descricao = Dados.Talhoes.Where(t => t.IdTalhao == l.IdTalhao).Select(t => t.Codigo + " - " + t.Nome).FirstOrDefault()
             }).ToList());
             Rota("Cadastros/Operadores", r => Dados.Operadores);
             Rota("Cadastros/OperacoesAgricolas", r => Dados.OperacoesAgricolas);

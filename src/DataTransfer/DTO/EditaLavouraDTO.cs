@@ -22,6 +22,7 @@ namespace DataTransfer.DTO
             public string NomeTalhao { get => Le<string>(); set => Define(value); }
             public string TipoDeCultura { get => Le<string>(); set => Define(value); }
             public int IdCultura { get => Le<int>(); set => Define(value); }
+            public string NomeCultura { get => Le<string>(); set => Define(value); }
             public int IdVariedade { get => Le<int>(); set => Define(value); }
             public string NomeDaVaridade { get => Le<string>(); set => Define(value); }
             public decimal Area { get => Le<decimal>(); set => Define(value); }

@@ -5,5 +5,6 @@ namespace Domain.entity
         public int Id { get; set; }
         public string Nome { get; set; }
         public int IdEmpresa { get; set; }
+        public string NumeroDaInscricaoEstadual { get; set; }
     }
 }

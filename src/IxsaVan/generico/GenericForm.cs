@@ -25,6 +25,38 @@ namespace IxsaVan.generico
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nomeDaPropriedade));
         }
 
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            acompanhaFontes(this);
+        }
+
+        // Mono's simple bindings ignore INotifyPropertyChanged and never write a combo's
+        // SelectedItem back: a bound control is read again when its source announces a change
+        // (unless the user is typing in it, and without writing its formatted value back), and
+        // a combo's chosen item is written when the user picks it.
+        private void acompanhaFontes(Control controle)
+        {
+            foreach (Binding binding in controle.DataBindings)
+            {
+                if (binding.DataSource is INotifyPropertyChanged fonte)
+                    fonte.PropertyChanged += (s, e) => releBinding(binding, e.PropertyName);
+                if (binding.PropertyName == "SelectedItem" && controle is ComboBox combo)
+                    combo.SelectionChangeCommitted += (s, e) => binding.WriteValue();
+            }
+            foreach (Control filho in controle.Controls)
+                acompanhaFontes(filho);
+        }
+
+        private static void releBinding(Binding binding, string propriedade)
+        {
+            if (propriedade != binding.BindingMemberInfo.BindingField || (binding.Control.Focused && binding.Control is TextBoxBase)) return;
+            var modo = binding.DataSourceUpdateMode;
+            binding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
+            binding.ReadValue();
+            binding.DataSourceUpdateMode = modo;
+        }
+
         public virtual void AtribuiDataSources() { }
 
         public virtual void AtribuiDataBindings() { }
