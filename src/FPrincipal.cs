@@ -28,6 +28,7 @@ namespace RenvoLio
             Controls.Add(menu);
             adiciona("Fazendas", () => new FFazendas().Show());
             adiciona("Culturas", () => new FCulturas().Show());
+            adiciona("Lavouras", () => new FLavouras().Show());
             adiciona("Orçamento agrícola", abreOrcamentoAgricola);
             adiciona("Demanda de insumos", () => new FDemandaDeInsumos().Show());
             adiciona("Demanda consolidada de insumos", () => new FDemandaConsolidadaDeInsumos().Show());
