@@ -65,14 +65,6 @@ namespace RenvoLio
                 if (e.Button == MouseButtons.Right) filtra(nome);
                 else ordena(nome);
             };
-            // The view model's changes reach the bound choices and search box here, since Mono's
-            // bindings do not follow INotifyPropertyChanged.
-            ((INotifyPropertyChanged)viewModel).PropertyChanged += (s, e) =>
-            {
-                foreach (Control c in barra.Controls)
-                    foreach (Binding b in c.DataBindings)
-                        if (b.BindingMemberInfo.BindingField == e.PropertyName && !c.Focused) b.ReadValue();
-            };
             detalhes.ListChanged += (s, e) =>
             {
                 foreach (DataGridViewColumn c in grid.Columns)

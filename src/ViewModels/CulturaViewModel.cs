@@ -32,9 +32,6 @@ namespace RenvoLio.ViewModels
         public string DescricaoDaContaDeCmv => descricao(Cultura.ClassificacaoDaContaDeCmv, Cultura.NomeDaContaDeCmv);
         public string DescricaoDaContaDeReceita => descricao(Cultura.ClassificacaoDaContaDeReceita, Cultura.NomeDaContaDeReceita);
 
-        // Raised instead of PropertyChanged: Mono's Binding only listens to <Property>Changed events.
-        public event EventHandler DescricaoDaContaDeCulturasEmFormacaoChanged, DescricaoDaContaDeCmvChanged, DescricaoDaContaDeReceitaChanged;
-
         public CulturaViewModel(IView view, CulturaDTO cultura, bool isModoConsulta)
         {
             this.view = view;
@@ -83,7 +80,7 @@ namespace RenvoLio.ViewModels
             Cultura.IdContaCulturasEmFormacao = conta?.Id;
             Cultura.ClassificacaoDaContaDeCulturasEmFormacao = conta?.Classificacao;
             Cultura.NomeDaContaDeCulturasEmFormacao = conta?.Nome;
-            DescricaoDaContaDeCulturasEmFormacaoChanged?.Invoke(this, EventArgs.Empty);
+            notify(nameof(DescricaoDaContaDeCulturasEmFormacao));
         }
 
         private void defineContaDeCmv(ContaContabilDTO conta)
@@ -91,7 +88,7 @@ namespace RenvoLio.ViewModels
             Cultura.IdContaCmv = conta?.Id;
             Cultura.ClassificacaoDaContaDeCmv = conta?.Classificacao;
             Cultura.NomeDaContaDeCmv = conta?.Nome;
-            DescricaoDaContaDeCmvChanged?.Invoke(this, EventArgs.Empty);
+            notify(nameof(DescricaoDaContaDeCmv));
         }
 
         private void defineContaDeReceita(ContaContabilDTO conta)
@@ -99,7 +96,7 @@ namespace RenvoLio.ViewModels
             Cultura.IdContaDeReceita = conta?.Id;
             Cultura.ClassificacaoDaContaDeReceita = conta?.Classificacao;
             Cultura.NomeDaContaDeReceita = conta?.Nome;
-            DescricaoDaContaDeReceitaChanged?.Invoke(this, EventArgs.Empty);
+            notify(nameof(DescricaoDaContaDeReceita));
         }
 
         /// <summary>

@@ -1,6 +1,7 @@
 using DataTransfer.DTO;
 using Domain.entity;
 using Facilities.Caches;
+using Facilities.classes;
 using GRBase.viewModel;
 using Infra.Type;
 using RenvoLio.Interfaces;
@@ -10,6 +11,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using WebserviceClients.Rest;
+using WebserviceClients.Services;
 
 namespace RenvoLio.ViewModels
 {
@@ -27,7 +29,7 @@ namespace RenvoLio.ViewModels
 
         public List<Fazenda> Fazendas => CacheLocal.Fazendas;
 
-        public ExtendedBindingList<Talhao> Talhoes { get; } = new ExtendedBindingList<Talhao>();
+        public ExtendedBindingList<EditaTalhaoDTO.TalhaoDTO> Talhoes { get; } = new ExtendedBindingList<EditaTalhaoDTO.TalhaoDTO>();
 
         public List<string> TiposDeCulturas { get; } = new List<string> { "COMERCIAL", "COBERTURA" };
 
@@ -213,8 +215,8 @@ namespace RenvoLio.ViewModels
         }
 
         private void carregaTalhoes()
-            => Talhoes.Replace(IdFazenda == 0 ? new List<Talhao>()
-                : RestClient.Get<List<Talhao>>("PlanejamentoAgricolaAPI/EditaLavoura/Talhoes", IdFazenda));
+            => Talhoes.Replace(IdFazenda == 0 ? new EditaTalhaoDTO.TalhaoDTO[0]
+                : PlanejamentoAgricola.ListaTalhoesDaFazenda(Login.SessionId, IdFazenda));
 
         private void carregaCulturas()
             => Culturas.Replace(CacheLocal.Culturas.Where(c => lavoura.TipoDeCultura == "COBERTURA" ? c.Cobertura == 1 : c.Comercial == 1));
@@ -222,9 +224,5 @@ namespace RenvoLio.ViewModels
         private void carregaVariedades()
             => Variedades.Replace(CacheLocal.Variedades.Where(v => v.IdCultura == IdCultura));
 
-        public class Talhao : EditaTalhaoDTO.TalhaoDTO
-        {
-            public string Descricao => Codigo + " - " + Nome;
-        }
     }
 }

@@ -39,7 +39,6 @@ namespace Servidor
                     Situacao = l.Situacao
                 }).ToList());
             Rota("PlanejamentoAgricolaAPI/EditaLavoura", r => new EditaLavouraDTO { Lavoura = junta(lavoura(int.Parse(r.Id))) });
-            Rota("PlanejamentoAgricolaAPI/EditaLavoura/Talhoes", r => Dados.Talhoes.Where(t => t.IdFazenda == int.Parse(r.Id)).ToList());
             Rota("PlanejamentoAgricolaAPI/SalvaLavoura", r =>
             {
                 var nova = r.Como<LavouraEditada>();

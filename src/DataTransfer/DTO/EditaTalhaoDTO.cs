@@ -12,6 +12,7 @@ namespace DataTransfer.DTO
             public string Nome { get; set; }
             public decimal AreaUtil { get; set; }
             public int? TeorDeArgila { get; set; }
+            public string Descricao => Codigo + " - " + Nome;
         }
     }
 }
