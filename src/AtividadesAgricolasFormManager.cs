@@ -479,7 +479,7 @@ namespace RenvoLio
 
 					if (minDataTermino < minDataInicio)
 					{
-						dataInicio = minDataInicio;
+						dataInicio = minDataTermino;
 					}
 
 					DateTime? dataTermino = maxDataTermino;

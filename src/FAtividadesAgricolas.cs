@@ -674,7 +674,7 @@ namespace RenvoLio
 
         private void tbLocalizar_KeyDown(object sender, KeyEventArgs e)
         {
-            if (grid.RowCount <= 0) {
+            if (grid.SelectedRows.Count <= 0) {
                 return;
             }
             var index = grid.SelectedRows[0].Index;

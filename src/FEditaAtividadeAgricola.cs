@@ -200,9 +200,8 @@ namespace RenvoLio
             if (tbDataInicio.Checked && tbDataTermino.Checked)
             {
                 // Inverse of the duration rule: start 10/03 and end 12/03 give 2 whole days plus
-                // 1, so 3. Days counts whole days only, so a time-of-day part on either picker can
-                // shift the result by one.
-                dto.AtividadeDto.Duracao = tbDataTermino.Value.Subtract(tbDataInicio.Value).Days + 1;
+                // 1, so 3. Only the date parts count, whatever time of day either picker holds.
+                dto.AtividadeDto.Duracao = tbDataTermino.Value.Date.Subtract(tbDataInicio.Value.Date).Days + 1;
             }
         }
 

@@ -19,6 +19,7 @@ namespace RenvoLio
             Size = new System.Drawing.Size(1100, 720);
             MainMenuStrip = menu;
             Controls.Add(menu);
+            adiciona("Atividades agrícolas", () => new FAtividadesAgricolas().Show());
         }
 
         private void adiciona(string texto, Action acao)
