@@ -29,6 +29,7 @@ namespace RenvoLio
             adiciona("Fazendas", () => new FFazendas().Show());
             adiciona("Culturas", () => new FCulturas().Show());
             adiciona("Lavouras", () => new FLavouras().Show());
+            adiciona("Atividades agrícolas", () => new FAtividadesAgricolas().Show());
             adiciona("Orçamento agrícola", abreOrcamentoAgricola);
             adiciona("Demanda de insumos", () => new FDemandaDeInsumos().Show());
             adiciona("Demanda consolidada de insumos", () => new FDemandaConsolidadaDeInsumos().Show());
