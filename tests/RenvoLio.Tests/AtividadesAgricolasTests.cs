@@ -7,6 +7,7 @@ using DataTransfer.DTO.FiltroAtividadesAgricolasDTO;
 using Facilities.classes;
 using Infra.Type;
 using Xunit;
+using static RenvoLio.Tests.Janelas;
 using static DataTransfer.DTO.AtividadesAgricolasDTO;
 
 namespace RenvoLio.Tests
@@ -26,42 +27,9 @@ namespace RenvoLio.Tests
 
         public void Dispose() => tela.Dispose();
 
-        private static object chama(object alvo, string metodo, params object[] args)
-            => alvo.GetType().GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(alvo, args);
+        private AtividadesAgricolasFormManager manager => Campo<AtividadesAgricolasFormManager>(tela, "manager");
 
-        private static void clica(object alvo, string metodo) => chama(alvo, metodo, null, EventArgs.Empty);
-
-        private static T campo<T>(object alvo, string nome)
-            => (T)alvo.GetType().GetField(nome, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(alvo);
-
-        // Runs acao; each modal window it opens is filled by preenche and accepted. Answers the message boxes' texts.
-        private static List<string> responde(Action acao, Action<Form> preenche = null)
-        {
-            var mensagens = new List<string>();
-            var vistas = new HashSet<Form>();
-            using (var timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    var f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal && x.Visible);
-                    if (f == null || !vistas.Add(f)) return;
-                    f.BeginInvoke((Action)(() =>
-                    {
-                        var texto = (string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f);
-                        if (texto != null) mensagens.Add(texto); else preenche?.Invoke(f);
-                        (f.AcceptButton as Button)?.PerformClick();
-                        if (f.DialogResult == DialogResult.None) f.DialogResult = DialogResult.Cancel;
-                    }));
-                };
-                timer.Start();
-                acao();
-            }
-            return mensagens;
-        }
-
-        private AtividadesAgricolasFormManager manager => campo<AtividadesAgricolasFormManager>(tela, "manager");
-
-        private DataGridView grid => campo<DataGridView>(tela, "grid");
+        private DataGridView grid => Campo<DataGridView>(tela, "grid");
 
         private static List<string> linhas(AtividadesAgricolasFormManager m)
             => m.Itens.Select(i => i.IsLavoura ? "L" + i.IdLavoura : new string('-', i.Nivel) + i.Descricao).ToList();
@@ -97,28 +65,28 @@ namespace RenvoLio.Tests
         {
             seleciona("-Preparo do solo");
             Assert.Equal("Preenchimento da atividade é obrigatório.\nA duração da atividade deve ser superior a 1.".Replace("\n", Environment.NewLine),
-                responde(() => clica(tela, "btIncluir_Click")).Single());
+                Responde(() => Clica(tela, "btIncluir_Click")).Single());
             Assert.Equal(7, manager.Itens.Count);
 
-            responde(() => clica(tela, "btIncluir_Click"), f =>
+            Responde(() => Clica(tela, "btIncluir_Click"), f =>
             {
                 if (!(f is FEditaAtividadeAgricola)) return;
-                campo<ComboBox>(f, "cbAtividade").Text = "Gradagem";
-                DateTimePicker inicio = campo<DateTimePicker>(f, "tbDataInicio"), termino = campo<DateTimePicker>(f, "tbDataTermino");
+                Campo<ComboBox>(f, "cbAtividade").Text = "Gradagem";
+                DateTimePicker inicio = Campo<DateTimePicker>(f, "tbDataInicio"), termino = Campo<DateTimePicker>(f, "tbDataTermino");
                 (inicio.Checked, termino.Checked, inicio.Value, termino.Value) = (true, true, new DateTime(2025, 9, 22, 10, 0, 0), new DateTime(2025, 9, 24, 8, 0, 0));
-                clica(f, "tbDataTermino_Leave");
-                campo<CheckBox>(f, "chkRecursosProprios").Checked = true;
-                clica(f, "btSelecionaOperador_Click");
-                campo<TextBox>(f, "tbCodigoDeFrota").Text = "TR-02";
-                clica(f, "tbCodigoDeFrota_Leave");
-                clica(f, "btLocalizarImobilizado2_Click");
+                Clica(f, "tbDataTermino_Leave");
+                Campo<CheckBox>(f, "chkRecursosProprios").Checked = true;
+                Clica(f, "btSelecionaOperador_Click");
+                Campo<TextBox>(f, "tbCodigoDeFrota").Text = "TR-02";
+                Clica(f, "tbCodigoDeFrota_Leave");
+                Clica(f, "btLocalizarImobilizado2_Click");
             });
             var nova = manager.Itens[3];
             Assert.Equal(("Gradagem", State.INSERT, 3, new DateTime(2025, 9, 24)), (nova.Descricao, nova.State, nova.Duracao, nova.DataTermino));
             Assert.Equal(("João da Silva", "Trator Massey Ferguson 4292", "PL-01"), (nova.NomeDoOperador, nova.NomeDoItemDeImobilizado, nova.CodigoDeFrotaDoItemDeImobilizado2));
             Assert.Equal(new DateTime(2025, 9, 24), manager.Itens[1].DataTermino);
 
-            responde(() => clica(tela, "btEditar_Click"), f => campo<ComboBox>(f, "cbAtividade").Text = "Gradagem leve");
+            Responde(() => Clica(tela, "btEditar_Click"), f => Campo<ComboBox>(f, "cbAtividade").Text = "Gradagem leve");
             Assert.Equal(("Gradagem leve", State.INSERT), (manager.Itens[3].Caption, manager.Itens[3].State));
         }
 
@@ -126,38 +94,38 @@ namespace RenvoLio.Tests
         public void ExcluiRecuaMoveExpandeCopiaColaELocaliza()
         {
             seleciona("L1");
-            Assert.Equal(so + "atividades.", responde(() => clica(tela, "btAumentarRecuo_Click")).Single());
+            Assert.Equal(so + "atividades.", Responde(() => Clica(tela, "btAumentarRecuo_Click")).Single());
 
             seleciona("-Colheita");
-            clica(tela, "btAumentarRecuo_Click");
+            Clica(tela, "btAumentarRecuo_Click");
             Assert.Equal("--Colheita", linhas(manager)[4]);
-            clica(tela, "btDiminuirRecuo_Click");
-            clica(tela, "btMoverParaCima_Click");
+            Clica(tela, "btDiminuirRecuo_Click");
+            Clica(tela, "btMoverParaCima_Click");
             Assert.Equal(new[] { "-Preparo do solo", "--Dessecação", "-Colheita", "-Plantio" }, linhas(manager).Skip(1).Take(4));
 
-            clica(tela, "btColapsar_Click");
+            Clica(tela, "btColapsar_Click");
             Assert.Equal(2, manager.Itens.Count);
-            clica(tela, "btExpandir_Click");
+            Clica(tela, "btExpandir_Click");
 
             seleciona("-Plantio");
-            clica(tela, "btCopiar_Click");
+            Clica(tela, "btCopiar_Click");
             seleciona("L2");
-            clica(tela, "btColar_Click");
+            Clica(tela, "btColar_Click");
             Assert.Equal(new[] { "L2", "-Plantio", "-Plantio" }, linhas(manager).Skip(5));
             Assert.Equal((2, 0, 2), (manager.Itens[7].IdLavoura, manager.Itens[7].IdAtividade, manager.Itens[7].Ordem));
 
             seleciona("-Preparo do solo");
-            Assert.Equal("Deseja realmente excluir?", responde(() => clica(tela, "btExcluir_Click")).Single());
+            Assert.Equal("Deseja realmente excluir?", Responde(() => Clica(tela, "btExcluir_Click")).Single());
             Assert.Equal(new[] { "L1", "-Colheita", "-Plantio", "L2" }, linhas(manager).Take(4));
 
-            var localizar = campo<TextBox>(tela, "tbLocalizar");
+            var localizar = Campo<TextBox>(tela, "tbLocalizar");
             localizar.Text = "colh";
-            clica(tela, "timerLocalizar_Tick");
+            Clica(tela, "timerLocalizar_Tick");
             Assert.Equal(new[] { "Colheita" }, grid.Rows.Cast<DataGridViewRow>().Where(r => r.Visible).Select(r => (ItemDTO)r.DataBoundItem).Where(i => !i.IsLavoura).Select(i => i.Descricao));
             grid.ClearSelection();
-            chama(tela, "tbLocalizar_KeyDown", localizar, new KeyEventArgs(Keys.Down));
+            Chama(tela, "tbLocalizar_KeyDown", localizar, new KeyEventArgs(Keys.Down));
 
-            Assert.Equal("Existem alterações não salvas. Deseja continuar e perder estas alterações?", responde(tela.Close).Single());
+            Assert.Equal("Existem alterações não salvas. Deseja continuar e perder estas alterações?", Responde(tela.Close).Single());
         }
 
         [Fact]
@@ -192,10 +160,10 @@ namespace RenvoLio.Tests
         {
             try
             {
-                responde(() => clica(tela, "btFiltro_Click"), f =>
+                Responde(() => Clica(tela, "btFiltro_Click"), f =>
                 {
-                    campo<ComboBox>(f, "cbEmpresa").SelectedValue = 2;
-                    campo<ComboBox>(f, "cbSafra").SelectedItem = "SAFRINHA";
+                    Campo<ComboBox>(f, "cbEmpresa").SelectedValue = 2;
+                    Campo<ComboBox>(f, "cbSafra").SelectedItem = "SAFRINHA";
                 });
                 Assert.Equal(new[] { "L3", "-Semeadura a lanço" }, linhas(manager));
                 Assert.Equal(2, BusinessDelegate.InicializaFiltroAtividadesAgricolas(Login.IdUsuario, Login.GetPreferenciaAsInt("ID_EMPRESA")).IdEmpresa);
@@ -213,11 +181,11 @@ namespace RenvoLio.Tests
             {
                 Action<Form> periodo(int ultimo) => f =>
                 {
-                    DateTimePicker primeiro = campo<DateTimePicker>(f, "tbPrimeiroDia"), ultimoDia = campo<DateTimePicker>(f, "tbUltimoDia");
+                    DateTimePicker primeiro = Campo<DateTimePicker>(f, "tbPrimeiroDia"), ultimoDia = Campo<DateTimePicker>(f, "tbUltimoDia");
                     (primeiro.Value, ultimoDia.Value, primeiro.Checked, ultimoDia.Checked) = (new DateTime(2025, 9, 25), new DateTime(2025, 9, ultimo), true, true);
                 };
-                Assert.Equal("O último dia deve ser igual ou posterior ao primeiro dia.", responde(() => clica(tela, "btPreferencias_Click"), periodo(24)).Single());
-                responde(() => clica(tela, "btPreferencias_Click"), periodo(30));
+                Assert.Equal("O último dia deve ser igual ou posterior ao primeiro dia.", Responde(() => Clica(tela, "btPreferencias_Click"), periodo(24)).Single());
+                Responde(() => Clica(tela, "btPreferencias_Click"), periodo(30));
                 Assert.Equal((new DateTime(2025, 9, 25), 6, 3 + 6), (manager.Dto.Datas.First(), manager.Dto.Datas.Count, grid.Columns.Count));
             }
             finally
@@ -243,7 +211,7 @@ namespace RenvoLio.Tests
             var m = manager;
             List<ItemDTO> itens(params int[] linhas) => linhas.Select(i => m.Itens[i]).ToList();
             var pode = new List<bool>();
-            var mensagens = responde(() =>
+            var mensagens = Responde(() =>
             {
                 pode.Add(m.PodeAumentarOuDiminuirRecuo(itens(1, 2)));
                 pode.Add(m.PodeMover(itens(1, 4)));
