@@ -118,8 +118,8 @@ namespace RenvoLio
 			// empty list the index is -1 and Insert throws.
 			dto.Fazendas.Insert(dto.Fazendas.Count - 1, dtoFazenda);
 			// Uses the same rule as the main list, but the index comes from the filtered view
-			// bound to the grid.
-			CurrentSource<DataTransfer.DTO.FazendasDTO.FazendaDTO>(grid).Insert(grid.Rows.Count-1, dtoFazenda);
+			// bound to the grid, which a search may have left empty.
+			CurrentSource<DataTransfer.DTO.FazendasDTO.FazendaDTO>(grid).Insert(Math.Max(grid.Rows.Count-1, 0), dtoFazenda);
 			SelectRow(grid, dtoFazenda);
 			// Clearing the shared cache makes the next reader load the farms again.
 			CacheLocal.Fazendas = null;

@@ -32,7 +32,10 @@ namespace RenvoLio.ViewModels
                 if (string.Equals(textoBusca, value, StringComparison.Ordinal)) return;
                 textoBusca = value;
                 notify(() => TextoBusca);
+                var sumario = Detalhes.OfType<Sumario>().ToList();
+                sumario.ForEach(Detalhes.RemoveItem);
                 Detalhes.Search(textoBusca);
+                sumario.ForEach(Detalhes.AddItem);
             }
         }
 

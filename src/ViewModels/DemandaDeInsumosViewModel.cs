@@ -37,7 +37,11 @@ namespace RenvoLio.ViewModels
 
                 textoBusca = value;
                 notify(nameof(TextoBusca));
+                // The summary row is taken out before the search and put back after, as in Ordena.
+                var sumario = Detalhes.OfType<Sumario>().ToList();
+                sumario.ForEach(Detalhes.RemoveItem);
                 Detalhes.Search(textoBusca);
+                sumario.ForEach(Detalhes.AddItem);
             }
         }
 

@@ -273,8 +273,9 @@ namespace RenvoLio.ViewModels
                 };
                 adapta(editaLavoura, lavoura);
                 // Inserted at Count - 1 so the new plot goes just above the totals row, keeping
-                // the totals row last.
+                // the totals row last. The auto-filter's data gets it too.
                 Detalhes.InsertNewItem(Detalhes.Count - 1, new Detalhe(empresa, lavoura));
+                filterManager.AddData(Detalhes[Detalhes.Count - 2]);
                 // Clearing the local plot cache makes the next reader reload it, so other screens
                 // pick up the change.
                 Facilities.Caches.CacheLocal.Lavouras = (List<Lavoura>) null;
@@ -339,6 +340,7 @@ namespace RenvoLio.ViewModels
                 view.showWaitCursor();
                 PlanejamentoAgricola.ExcluiLavoura(Login.SessionId, detalhe.IdLavoura.Value);
                 Detalhes.RemoveAt(indice);
+                filterManager.RemoveData(detalhe);
                 // After a row is removed, the totals row is refreshed so its sums exclude the
                 // deleted plot.
                 Detalhes.ResetItem(Detalhes.Count - 1);

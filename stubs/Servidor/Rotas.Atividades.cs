@@ -58,9 +58,13 @@ namespace Servidor
             });
         }
 
-        /// <summary>Walks the chart's tree: new activities (id 0) get ids and hand them to their children.</summary>
+        /// <summary>
+        /// Walks the chart's tree: new activities (id 0) get ids and hand them to their children, and
+        /// each activity keeps its position among its siblings as its Ordem.
+        /// </summary>
         private void salvaAtividades(Requisicao r, List<ItemDTO> itens, int idLavoura, int? idMae, List<int> excluidas)
         {
+            var ordem = 0;
             foreach (var item in itens)
             {
                 if (item.State == State.Deleted)
@@ -73,7 +77,7 @@ namespace Servidor
                     ?? throw new ErroDeNegocio("A atividade " + item.Descricao + " não existe mais.");
                 if (atividade == null)
                 {
-                    atividade = new ItemDTO { IdAtividade = ProximoId(Dados.Atividades, a => a.IdAtividade) };
+                    atividade = new ItemDTO { IdAtividade = ProximoId(Dados.Atividades, a => a.IdAtividade, "ATIVIDADE_AGRICOLA") };
                     Dados.Atividades.Add(atividade);
                     RegistraHistorico(r, "ATIVIDADE_AGRICOLA", atividade.IdAtividade, "INCLUSAO");
                 }
@@ -81,7 +85,7 @@ namespace Servidor
                     RegistraHistorico(r, "ATIVIDADE_AGRICOLA", atividade.IdAtividade, "ALTERACAO");
                 atividade.IdLavoura = idLavoura;
                 atividade.IdAtividadeMae = idMae;
-                atividade.Ordem = item.Ordem;
+                atividade.Ordem = ++ordem;
                 atividade.Descricao = item.Descricao;
                 atividade.DataInicio = item.DataInicio;
                 atividade.DataTermino = item.DataTermino;

@@ -90,7 +90,7 @@ namespace Servidor
             int indice = lista.FindIndex(i => id(i) == id(item));
             if (id(item) == 0)
             {
-                defineId(ProximoId(lista, id));
+                defineId(ProximoId(lista, id, tabela));
                 lista.Add(item);
             }
             else if (indice < 0)

@@ -30,7 +30,7 @@ namespace Servidor
             Rota("PlanejamentoAgricola/SalvaFazenda", r =>
             {
                 var dto = r.Valor<EditaFazendaDTO.FazendaDTO>("fazenda");
-                var f = dto.IdFazenda == 0 ? new Fazenda { Id = ProximoId(Dados.Fazendas, x => x.Id) } : fazenda(dto.IdFazenda);
+                var f = dto.IdFazenda == 0 ? new Fazenda { Id = ProximoId(Dados.Fazendas, x => x.Id, "FAZENDA") } : fazenda(dto.IdFazenda);
                 if (dto.IdFazenda == 0) Dados.Fazendas.Add(f);
                 f.Nome = dto.Nome;
                 f.IdEmpresa = dto.IdEmpresa;
@@ -61,7 +61,7 @@ namespace Servidor
                 fazenda(dto.IdFazenda);
                 bool novo = dto.IdTalhao == 0;
                 if (novo)
-                    dto.IdTalhao = ProximoId(Dados.Talhoes, t => t.IdTalhao);
+                    dto.IdTalhao = ProximoId(Dados.Talhoes, t => t.IdTalhao, "TALHAO");
                 else
                     Dados.Talhoes.Remove(talhao(dto.IdTalhao));
                 Dados.Talhoes.Add(dto);

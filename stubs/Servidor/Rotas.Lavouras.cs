@@ -44,7 +44,7 @@ namespace Servidor
                 var nova = r.Como<LavouraEditada>();
                 if (nova.IdLavoura == 0)
                 {
-                    nova.IdLavoura = ProximoId(Dados.Lavouras, l => l.IdLavoura);
+                    nova.IdLavoura = ProximoId(Dados.Lavouras, l => l.IdLavoura, "LAVOURA");
                     Dados.Lavouras.Add(nova);
                     RegistraHistorico(r, "LAVOURA", nova.IdLavoura, "INCLUSAO");
                 }

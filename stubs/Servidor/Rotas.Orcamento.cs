@@ -89,7 +89,7 @@ namespace Servidor
                 }).ToArray());
         }
 
-        /// <summary>Coefficient x area of each stored coefficient of the chosen plantings.</summary>
+        /// <summary>Coefficient x area of each stored coefficient of the chosen active plantings, as in the budget.</summary>
         private IEnumerable<(EditaLavouraDTO.LavouraDTO Lavoura, ItemDeEstoqueDTO Item, decimal Quantidade)> demandas(Requisicao r)
         {
             var ano = r.Valor<int>("idAnoAgricola");
@@ -97,7 +97,7 @@ namespace Servidor
             var empresas = r.Valor<int[]>("idsEmpresas") ?? new int[0];
             var culturas = r.Valor<int[]>("idsCulturas") ?? new int[0];
             return from l in Dados.Lavouras
-                   where l.IdAnoAgricola == ano && l.Safra == safra && empresas.Contains(l.IdEmpresa) && culturas.Contains(l.IdCultura)
+                   where l.Situacao && l.IdAnoAgricola == ano && l.Safra == safra && empresas.Contains(l.IdEmpresa) && culturas.Contains(l.IdCultura)
                    join k in Dados.Coeficientes on l.IdLavoura equals k.IdLavoura
                    join i in Dados.ItensDeEstoque on k.IdItemDeEstoque equals i.Id
                    select (l, i, k.Valor * l.Area);

@@ -72,7 +72,9 @@ namespace Servidor
             });
         }
 
-        public int ProximoId<T>(IEnumerable<T> lista, Func<T, int> id) => lista.Select(id).DefaultIfEmpty(0).Max() + 1;
+        /// <summary>The next id of a kind: above every stored one and every one the history has seen, so a deleted id is never reused.</summary>
+        public int ProximoId<T>(IEnumerable<T> lista, Func<T, int> id, string tabela)
+            => lista.Select(id).Concat(Dados.Historico.Where(h => h.Tabela == tabela).Select(h => h.Id)).DefaultIfEmpty(0).Max() + 1;
 
         private void RegistraSessao()
         {

@@ -156,6 +156,19 @@ namespace RenvoLio.Tests
         }
 
         [Fact]
+        public void MoverESalvarGuardaAOrdemDoGrafico()
+        {
+            var m = carrega(1, "SAFRA");
+            m.MoveParaBaixo(new List<ItemDTO> { m.Itens[1] });
+            Assert.True(m.Save());
+            m = carrega(1, "SAFRA");
+            Assert.Equal(new[] { "L1", "-Plantio", "-Preparo do solo", "--Dessecação", "-Colheita" }, linhas(m).Take(5));
+            m.MoveParaCima(new List<ItemDTO> { m.Itens[2] });
+            Assert.True(m.Save());
+            Assert.Equal(new[] { "L1", "-Preparo do solo", "--Dessecação", "-Plantio", "-Colheita" }, linhas(carrega(1, "SAFRA")).Take(5));
+        }
+
+        [Fact]
         public void FiltroEscolhidoRecarregaELembraAEmpresa()
         {
             try

@@ -38,7 +38,7 @@ namespace RenvoLio.Tests
 
         private int acrescentaNoServidor(string nome)
         {
-            int id = backend.Servico.ProximoId(backend.Servico.Dados.Culturas, c => c.Id);
+            int id = backend.Servico.ProximoId(backend.Servico.Dados.Culturas, c => c.Id, "CULTURAS");
             backend.Servico.Dados.Culturas.Add(new CulturaDTO { Id = id, Nome = nome, Ativo = true, Comercial = 1, IdUnidadeDeMedida = 1, PesoEspecifico = 700 });
             return id;
         }
@@ -160,6 +160,17 @@ namespace RenvoLio.Tests
             vm.ExcluiCultura(nomes(vm).IndexOf("Soja"));
             Assert.Equal("A cultura tem variedades ou lavouras e não pode ser excluída!", vista.Mensagens.Single());
             Assert.Contains("Soja", nomes(vm));
+        }
+
+        [Fact]
+        public void CulturaNovaNaoTomaOIdDeUmaExcluida()
+        {
+            int id = acrescentaNoServidor("Painço");
+            var vm = new CulturasViewModel(vista);
+            vm.ExcluiCultura(nomes(vm).IndexOf("Painço"));
+            var nova = new CulturaDTO { Ativo = true };
+            new CulturaViewModel(vista, nova, false) { Nome = "Aveia preta", IdUnidadeDeMedida = 1, PesoEspecifico = 700, IsCobertura = true }.Salva();
+            Assert.Equal(id + 1, nova.Id);
         }
 
         [Fact]

@@ -84,6 +84,19 @@ namespace RenvoLio.Tests
         }
 
         [Fact]
+        public void IncluiFazendaDepoisDeUmaBuscaSemResultado()
+        {
+            Campo<TextBox>(tela, "tbLocalizar").Text = "zzz";
+            Assert.Empty(linhas);
+            Responde(() => Clica(tela, "btIncluir_Click"), f =>
+            {
+                Campo<TextBox>(f, "tbNome").Text = "Fazenda Achada";
+                Campo<ComboBox>(f, "cbEmpresa").SelectedIndex = 1;
+            });
+            Assert.Equal("Fazenda Achada", linhas.Single().NomeDaFazenda);
+        }
+
+        [Fact]
         public void ExcluiFazendaConfirmadaESemTalhoes()
         {
             seleciona("Fazenda Boa Vista");

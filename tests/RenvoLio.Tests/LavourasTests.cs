@@ -60,26 +60,34 @@ namespace RenvoLio.Tests
             return new LavourasViewModel(vista);
         }
 
+        private static void naGlebaAlta(LavouraViewModel m, int cultura)
+        {
+            m.EditaLavoura.Lavoura.IdEmpresa = 2;
+            m.IdFazenda = 2;
+            m.IdTalhao = 3;
+            m.IdCultura = cultura;
+        }
+
         private static LavourasViewModel.Detalhe linha(LavourasViewModel vm, int id) => vm.Detalhes.First(d => d.IdLavoura == id);
 
         [Fact]
         public void FiltroAplicaLembraECancelaVoltandoAoAnoAplicado()
         {
-            var vm = lista(1);
-            vm.IdAnoAgricola = 2;
+            var vm = lista(2);
+            vm.IdAnoAgricola = 1;
             Assert.True(vm.IsBotoesDoFiltroVisiveis);
-            Assert.Equal("2026/2027", vm.AnoAgricola.AnoFormatado);
+            Assert.Equal("2025/2026", vm.AnoAgricola.AnoFormatado);
             vm.CancelaFiltros();
             Assert.False(vm.IsBotoesDoFiltroVisiveis);
-            Assert.Equal(1, vm.IdAnoAgricola);
-            Assert.Equal("2025/2026", vm.AnoAgricola.AnoFormatado);
+            Assert.Equal(2, vm.IdAnoAgricola);
+            Assert.Equal("2026/2027", vm.AnoAgricola.AnoFormatado);
 
-            vm.IdAnoAgricola = 2;
+            vm.IdAnoAgricola = 1;
             vm.AplicaFiltros();
             Assert.False(vm.IsBotoesDoFiltroVisiveis);
-            Assert.Contains(vm.Detalhes, d => d.IdLavoura == 4);
-            Assert.DoesNotContain(vm.Detalhes, d => d.IdLavoura == 1);
-            Assert.Equal(2, new LavourasViewModel(vista).IdAnoAgricola);
+            Assert.Contains(vm.Detalhes, d => d.IdLavoura == 1);
+            Assert.DoesNotContain(vm.Detalhes, d => d.IdLavoura == 4);
+            Assert.Equal(1, new LavourasViewModel(vista).IdAnoAgricola);
         }
 
         [Fact]
@@ -128,10 +136,7 @@ namespace RenvoLio.Tests
             var vm = lista(2);
             vista.Edita = m =>
             {
-                m.EditaLavoura.Lavoura.IdEmpresa = 2;
-                m.IdFazenda = 2;
-                m.IdTalhao = 3;
-                m.IdCultura = 1;
+                naGlebaAlta(m, 1);
                 m.IdVariedade = 2;
                 m.EditaLavoura.Lavoura.Produtividade = 3000;
                 m.Salva();
@@ -229,6 +234,22 @@ namespace RenvoLio.Tests
             Assert.IsType<LavourasViewModel.Sumario>(vm.Detalhes.Last());
             vm.Atualiza();
             Assert.DoesNotContain(vm.Detalhes, d => d.IdLavoura == 4);
+        }
+
+        [Fact]
+        public void AutoFiltroSegueAsLavourasIncluidasEExcluidas()
+        {
+            var vm = lista(2);
+            vista.Edita = m => { naGlebaAlta(m, 2); m.Salva(); };
+            vm.IncluiLavoura();
+            vm.IncluiLavoura();
+            vm.ExcluiLavoura(new[] { vm.Detalhes.Count - 2 });
+            var esperadas = vm.Detalhes.Select(d => d.IdLavoura).ToList();
+            var culturas = new List<string>();
+            vista.EscolheOpcoes = o => culturas.AddRange(o.Select(i => i.Caption));
+            vm.Filtra("NomeCultura");
+            Assert.Contains("Milho", culturas);
+            Assert.Equal(esperadas, vm.Detalhes.Select(d => d.IdLavoura));
         }
 
         [Fact]

@@ -4,6 +4,7 @@ using DataTransfer.DTO;
 using Facilities.classes;
 using RenvoLio.ViewModels;
 using WebserviceClients.Rest;
+using WebserviceClients.Services;
 using Xunit;
 
 namespace RenvoLio.Tests
@@ -66,7 +67,11 @@ namespace RenvoLio.Tests
             Assert.Equal(vm.Detalhes.Take(vm.Detalhes.Count - 1).Sum(d => d.CustoTotal), vm.Detalhes.Last().CustoTotal);
 
             vm.TextoBusca = "glifo";
-            Assert.Equal("Glifosato", vm.Detalhes.Single().NomeDoItemDeEstoque);
+            Assert.Equal("Glifosato", vm.Detalhes[0].NomeDoItemDeEstoque);
+            Assert.Equal((2, vm.Detalhes[0].CustoTotal), (vm.Detalhes.Count, vm.Detalhes.Last().CustoTotal));
+            vm.TextoBusca = "";
+            Assert.Single(vm.Detalhes.OfType<DemandaDeInsumosViewModel.Sumario>());
+            Assert.IsType<DemandaDeInsumosViewModel.Sumario>(vm.Detalhes.Last());
         }
 
         [Fact]
@@ -80,6 +85,17 @@ namespace RenvoLio.Tests
             Assert.Equal(2.6995m, glifosato.DoseMedia);
             Assert.Equal(28.9m, glifosato.PrecoUnitario);
             Assert.IsType<DemandaConsolidadaDeInsumosViewModel.Sumario>(vm.Detalhes.Last());
+            vm.TextoBusca = "glifo";
+            Assert.Equal((2, glifosato.CustoTotal), (vm.Detalhes.Count, vm.Detalhes.Last().CustoTotal));
+        }
+
+        [Fact]
+        public void DemandaNaoContaLavourasInativas()
+        {
+            PlanejamentoAgricola.AlteraSituacaoDeLavouras(Login.SessionId, new[] { 2 }, false);
+            var vm = new DemandaConsolidadaDeInsumosViewModel(new VistaDeTeste());
+            PlanejamentoAgricola.AlteraSituacaoDeLavouras(Login.SessionId, new[] { 2 }, true);
+            Assert.Equal(2.5m * 120.5m, vm.Detalhes.Single(d => d.NomeDoItemDeEstoque == "Glifosato").Quantidade);
         }
 
         [Fact]

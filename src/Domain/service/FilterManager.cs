@@ -59,6 +59,10 @@ namespace Domain.service
             ApplyFilters();
         }
 
+        public void AddData(T item) => ReplaceOriginalData(dadosOriginais.Concat(new[] { item }));
+
+        public void RemoveData(T item) => ReplaceOriginalData(dadosOriginais.Where(d => !Equals(d, item)));
+
         private void preenche(string nomeDaPropriedade, SelectableList lista)
         {
             var vistas = selecoesVistas[nomeDaPropriedade];
