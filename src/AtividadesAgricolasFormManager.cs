@@ -244,7 +244,13 @@ namespace RenvoLio
 		public bool Save()
 		{
 			string mensagem;
-			return BusinessDelegate.SalvaAtividadesAgricolas(this.filtroDto, Dto.Itens, out mensagem);
+			if (BusinessDelegate.SalvaAtividadesAgricolas(this.filtroDto, Dto.Itens, out mensagem))
+			{
+				return true;
+			}
+
+			MessageBox.Show(mensagem);
+			return false;
 		}
 
 		public void Copia(System.Collections.Generic.List<ItemDTO> itens)

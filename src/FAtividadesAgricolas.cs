@@ -278,8 +278,9 @@ namespace RenvoLio
 
         private void btSalvar_Click(object sender, EventArgs e)
         {
-            manager.Save();
-            updateGrid();
+            // A refused save keeps the pending changes on screen; the manager has shown why.
+            if (manager.Save())
+                updateGrid();
         }
 
         private void btDesfazer_Click(object sender, EventArgs e)
@@ -502,7 +503,8 @@ namespace RenvoLio
                 }
                 
                 /// Desenha a descrição da atividade
-                e.Graphics.DrawString(item.Caption, e.CellStyle.Font, new SolidBrush(e.CellStyle.ForeColor), e.CellBounds.X + (item.Nivel * 15) + 17, e.CellBounds.Y + 2);
+                using (var brushDoTexto = new SolidBrush(e.CellStyle.ForeColor))
+                    e.Graphics.DrawString(item.Caption, e.CellStyle.Font, brushDoTexto, e.CellBounds.X + (item.Nivel * 15) + 17, e.CellBounds.Y + 2);
                 // Handled stops the grid from drawing the bound text again on top of the custom
                 // caption.
                 e.Handled = true;
@@ -537,8 +539,8 @@ namespace RenvoLio
             }
            
             /// Prepara a pincel para desenhar na célula
-            var pen = new Pen(manager.HasChilds(item) ? new SolidBrush(Color.Black) : new SolidBrush(Color.Blue), 6);
-            var brush = new SolidBrush(e.CellStyle.BackColor);
+            using var pen = new Pen(manager.HasChilds(item) ? Color.Black : Color.Blue, 6);
+            using var brush = new SolidBrush(e.CellStyle.BackColor);
             e.Graphics.FillRectangle(brush, e.CellBounds);
             e.CellStyle.Padding = new Padding(0);
             
@@ -605,7 +607,7 @@ namespace RenvoLio
 
         private void grid_Paint(object sender, PaintEventArgs e)
         {
-            var pen = new Pen(Color.Silver, 2);
+            using var pen = new Pen(Color.Silver, 2);
             pen.SetLineCap(LineCap.Triangle, LineCap.Triangle, DashCap.Flat);
             // The separator is drawn at the right edge of the frozen columns. With widths 250 + 60
             // + 60, it sits at x = 370.
@@ -624,8 +626,8 @@ namespace RenvoLio
                 btExpandir_Click(sender, e);
             }
             // Binding is resumed so the grid picks up rows that ExpandAll made visible. It is then
-            // suspended again so rows can be hidden; WinForms throws when hiding the current row
-            // of a bound grid while its CurrencyManager is active.
+            // suspended while rows are hidden, since WinForms throws when hiding the current row
+            // of a bound grid while its CurrencyManager is active, and resumed after the loop.
             var currencyManager = (CurrencyManager)BindingContext[grid.DataSource];
             currencyManager.ResumeBinding();
             currencyManager.SuspendBinding();
@@ -646,6 +648,7 @@ namespace RenvoLio
                     }
                 }
             }
+            currencyManager.ResumeBinding();
              
             // The timer is stopped so each pause in typing runs the search only once.
             timerLocalizar.Stop();            
@@ -654,7 +657,9 @@ namespace RenvoLio
         private void grid_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Characters typed while the grid has focus go to the search box, and the caret is
-            // moved to the end so typing can continue.
+            // moved to the end so typing can continue. Control keys (Backspace, Enter, Ctrl
+            // shortcuts) are not text and stay out of the search.
+            if (char.IsControl(e.KeyChar)) return;
             tbLocalizar.Text += e.KeyChar.ToString();
             tbLocalizar.Focus();
             tbLocalizar.SelectionStart = tbLocalizar.Text.Length;

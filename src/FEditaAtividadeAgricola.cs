@@ -207,7 +207,7 @@ namespace RenvoLio
 
         private void btSelecionaOperador_Click(object sender, EventArgs e)
         {
-            FSelecionaOperador form = new FSelecionaOperador(
+            using FSelecionaOperador form = new FSelecionaOperador(
                 CacheLocal.Operadores.Where(operador => operador.IsAtivo)
                     .OrderBy(operador => operador.Nome).ToList()
             )
@@ -229,7 +229,7 @@ namespace RenvoLio
             // The machine list holds only agricultural items that use fuel; the implement search
             // and lookup use the same filter with the fuel flag negated, so an item can never fit
             // both slots.
-            var form = new FSelecionaItemDeImobilizado(CacheLocal.ItensDeImobilizado.Where(c => c.ConsomeCombustivel && c.TipoDeUso == "Agrícola").ToList());
+            using var form = new FSelecionaItemDeImobilizado(CacheLocal.ItensDeImobilizado.Where(c => c.ConsomeCombustivel && c.TipoDeUso == "Agrícola").ToList());
 
             if (form.ShowDialog() != DialogResult.OK)
                 return;
@@ -289,7 +289,7 @@ namespace RenvoLio
 
         private void btLocalizarImobilizado2_Click(object sender, EventArgs e)
         {
-            var form = new FSelecionaItemDeImobilizado(CacheLocal.ItensDeImobilizado.Where(c => !c.ConsomeCombustivel && c.TipoDeUso == "Agrícola").ToList());
+            using var form = new FSelecionaItemDeImobilizado(CacheLocal.ItensDeImobilizado.Where(c => !c.ConsomeCombustivel && c.TipoDeUso == "Agrícola").ToList());
 
             if (form.ShowDialog() != DialogResult.OK)
                 return;

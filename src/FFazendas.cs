@@ -16,6 +16,7 @@ namespace RenvoLio
 	{
 		private DataTransfer.DTO.FazendasDTO dto;
 		private int idFazendaASelecionar;
+		private Font fonteNegrito;
 
 		public FFazendas()
 		{
@@ -40,10 +41,12 @@ namespace RenvoLio
 					grid.ClearSelection();
 
 					// Falls back to the first row when nothing was remembered or the farm is no
-					// longer in the list. With no rows at all, Rows[0] throws and the error goes
-					// to showMessage.
+					// longer in the list. With no rows at all (a search that finds nothing),
+					// nothing is selected.
 					if (idFazendaASelecionar == 0 || dto.Fazendas.All(c => c.IdFazenda != idFazendaASelecionar))
-							grid.Rows[0].Selected = true;
+						{
+							if (grid.Rows.Count > 0) grid.Rows[0].Selected = true;
+						}
 					else
 							foreach (DataGridViewRow row in grid.Rows)
 								if (((DataTransfer.DTO.FazendasDTO.FazendaDTO)row.DataBoundItem).IdFazenda == idFazendaASelecionar)
@@ -100,11 +103,11 @@ namespace RenvoLio
 		private void grid_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
 		{
 			if (e.RowIndex < 0) return;
-			// Rows whose IdFazenda is 0 are drawn bold. The font is only replaced when it is not
-			// already bold, so a Font is not built on every paint of a styled cell.
+			// Rows whose IdFazenda is 0 are drawn bold. The bold Font is built once and kept, so a
+			// Font is not built on every paint of a styled cell.
 			if (((DataTransfer.DTO.FazendasDTO.FazendaDTO)grid.Rows[e.RowIndex].DataBoundItem).IdFazenda==0)
 				if (!e.CellStyle.Font.Bold)
-					e.CellStyle.Font = new Font(grid.DefaultCellStyle.Font.Name, grid.DefaultCellStyle.Font.Size, FontStyle.Bold);
+					e.CellStyle.Font = fonteNegrito ??= new Font(grid.DefaultCellStyle.Font.Name, grid.DefaultCellStyle.Font.Size, FontStyle.Bold);
 		}
 
 		private void btIncluir_Click(object sender, EventArgs e)
@@ -306,7 +309,8 @@ namespace RenvoLio
         private void grid_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Characters typed in the grid are sent to the search box, and the caret is moved to
-            // the end so typing continues there.
+            // the end so typing continues there. Control keys (Backspace, Enter) are not text.
+            if (char.IsControl(e.KeyChar)) return;
             tbLocalizar.Text += e.KeyChar.ToString();
             tbLocalizar.Focus();
             tbLocalizar.SelectionStart = tbLocalizar.Text.Length;

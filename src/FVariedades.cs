@@ -93,12 +93,13 @@ namespace RenvoLio
             try
             {
                 showWaitCursor();
-                // A failure is shown to the user and swallowed, so the caller goes on to load
-                // whatever list is still held.
+                // A failure is shown to the user and swallowed, and the caller then loads an empty
+                // list, so no other crop's varieties stay on screen.
                 variedades = RestClient.Get<List<VariedadeDTO>>("PlanejamentoAgricolaAPI/Variedades/VariedadesDaCultura", idCultura);
             }
             catch(Exception ex)
             {
+                variedades = new List<VariedadeDTO>();
                 showMessage(ex);
             }
             finally
@@ -172,7 +173,7 @@ namespace RenvoLio
                 };
 
 
-                var view = new FEditaVariedade(variedade);
+                using var view = new FEditaVariedade(variedade);
                 view.Owner = this;
                 view.ShowDialog();
 
@@ -211,7 +212,7 @@ namespace RenvoLio
                     throw new Exception("Variedade não encontrada!");
                 showDefaultCursor();
 
-                var view = new FEditaVariedade(variedadeServidor);
+                using var view = new FEditaVariedade(variedadeServidor);
                 view.Owner = this;
                 view.ShowDialog();
 

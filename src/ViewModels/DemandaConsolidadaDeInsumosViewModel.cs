@@ -84,7 +84,7 @@ namespace RenvoLio.ViewModels
             get
             {
                 var nomes = CacheLocal.Culturas
-                    .Where(c => idsCulturas.Contains(c.Id))
+                    .Where(c => IdsCulturas.Contains(c.Id))
                     .Select(c => c.Nome)
                     .ToList();
                 if (!nomes.Any()) return "<Selecione>";
@@ -99,7 +99,7 @@ namespace RenvoLio.ViewModels
             get
             {
                 var nomes = Cache.EmpresaCache.Empresas
-                    .Where(c => idsEmpresas.Contains(c.Id))
+                    .Where(c => IdsEmpresas.Contains(c.Id))
                     .Select(c => c.Nome)
                     .ToList();
                 if (!nomes.Any()) return "<Selecione>";
@@ -263,8 +263,8 @@ namespace RenvoLio.ViewModels
                 view.showWaitCursor();
                 var factory = new ExtendedSelectableListFactory();
                 var list = factory.Create(Cache.EmpresaCache.Empresas);
-                list.ApplySelectedIds(idsEmpresas);
-                var selection = view.SelecionaMultiplosItens("Seleção de empresas", list, idsEmpresas);
+                list.ApplySelectedIds(IdsEmpresas);
+                var selection = view.SelecionaMultiplosItens("Seleção de empresas", list, IdsEmpresas);
                 if (selection == null) return;
                 idsEmpresas = selection;
                 notify(() => NomesDasEmpresas);
@@ -290,8 +290,8 @@ namespace RenvoLio.ViewModels
                 view.showWaitCursor();
                 var factory = new ExtendedSelectableListFactory();
                 var list = factory.Create(CacheLocal.Culturas);
-                list.ApplySelectedIds(idsCulturas);
-                var selection = view.SelecionaMultiplosItens("Seleção de culturas", list, idsCulturas);
+                list.ApplySelectedIds(IdsCulturas);
+                var selection = view.SelecionaMultiplosItens("Seleção de culturas", list, IdsCulturas);
                 if (selection == null) return;
                 idsCulturas = selection;
                 notify(() => NomesDasCulturas);

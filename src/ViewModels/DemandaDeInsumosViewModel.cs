@@ -20,8 +20,8 @@ namespace RenvoLio.ViewModels
     public class DemandaDeInsumosViewModel : VmBase
     {
         private readonly IView view;
-        readonly Dictionary<int, Fazenda> fazendas;
-        readonly Dictionary<int, CulturaDTO> culturas;
+        Dictionary<int, Fazenda> fazendas;
+        Dictionary<int, CulturaDTO> culturas;
         FilterManager<Detalhe> filterManager;
         string textoBusca;
 
@@ -101,10 +101,8 @@ namespace RenvoLio.ViewModels
         {
             get
             {
-                // This reads the idsCulturas field directly, so it needs IdsCulturas or a
-                // selection to have filled it first. carregaDemandas does that through
-                // IdsCulturas.
-                List<string> nomes = CacheLocal.Culturas.Where(c => idsCulturas.Contains(c.Id)).Select(c => c.Nome).ToList();
+                // Reads IdsCulturas, so before any load or selection it names every crop.
+                List<string> nomes = CacheLocal.Culturas.Where(c => IdsCulturas.Contains(c.Id)).Select(c => c.Nome).ToList();
 
                 if (!nomes.Any()) return "<Selecione>";
                 if (nomes.Count <= 4) return nomes.ToSeparatedString(", ");
@@ -117,8 +115,8 @@ namespace RenvoLio.ViewModels
         {
             get
             {
-                // This reads the idsEmpresas field, which IdsEmpresas fills on the first load.
-                List<string> nomes = Cache.EmpresaCache.Empresas.Where(c => idsEmpresas.Contains(c.Id)).Select(c => c.Nome).ToList();
+                // Reads IdsEmpresas, so before any load or selection it names every company.
+                List<string> nomes = Cache.EmpresaCache.Empresas.Where(c => IdsEmpresas.Contains(c.Id)).Select(c => c.Nome).ToList();
 
                 if (!nomes.Any()) return "<Selecione>";
                 if (nomes.Count > 4) return $"{nomes.Count} produtores";
@@ -158,10 +156,12 @@ namespace RenvoLio.ViewModels
                     Cache.EmpresaCache
                 });
 
-                // Setting these to null makes CacheLocal load again on next access, while the
-                // dictionaries above keep the data from construction.
+                // Setting these to null makes CacheLocal load again, and the dictionaries are
+                // rebuilt from it, so farms and crops added since the screen opened are named.
                 CacheLocal.Culturas = null;
                 CacheLocal.Fazendas = null;
+                fazendas = CacheLocal.Fazendas.ToDictionary(f => f.Id);
+                culturas = CacheLocal.Culturas.ToDictionary(c => c.Id);
 
                 carregaDemandas();
             }
@@ -298,8 +298,8 @@ namespace RenvoLio.ViewModels
                 view.showWaitCursor();
 
                 ExtendedSelectableList selectableItems = new ExtendedSelectableListFactory().Create(Cache.EmpresaCache.Empresas);
-                selectableItems.ApplySelectedIds(idsEmpresas);
-                List<int> ids = view.SelecionaMultiplosItens("Seleção de empresas", selectableItems, idsEmpresas, aceitaSemSelecao: true);
+                selectableItems.ApplySelectedIds(IdsEmpresas);
+                List<int> ids = view.SelecionaMultiplosItens("Seleção de empresas", selectableItems, IdsEmpresas, aceitaSemSelecao: true);
 
                 if (ids == null) return;
 
@@ -326,8 +326,8 @@ namespace RenvoLio.ViewModels
                 view.showWaitCursor();
 
                 ExtendedSelectableList selectableItems = new ExtendedSelectableListFactory().Create(CacheLocal.Culturas);
-                selectableItems.ApplySelectedIds(idsCulturas);
-                List<int> ids = view.SelecionaMultiplosItens("Seleção de culturas", selectableItems, idsCulturas, aceitaSemSelecao: true);
+                selectableItems.ApplySelectedIds(IdsCulturas);
+                List<int> ids = view.SelecionaMultiplosItens("Seleção de culturas", selectableItems, IdsCulturas, aceitaSemSelecao: true);
 
                 if (ids == null) return;
 
@@ -360,8 +360,7 @@ namespace RenvoLio.ViewModels
                 foreach (DemandaDeInsumoDTO demanda in demandas)
                 {
                     EmpresaDTO empresa = Cache.EmpresaCache.Consulta(demanda.IdEmpresa);
-                    // The farm and crop dictionaries are built once in the constructor, so
-                    // clearing CacheLocal in AtualizaView does not refresh them.
+                    // The farm and crop dictionaries are rebuilt by AtualizaView.
                     Fazenda fazenda = fazendas.ContainsKey(demanda.IdFazenda) ? fazendas[demanda.IdFazenda] : null;
                     CulturaDTO cultura = culturas.ContainsKey(demanda.IdCultura) ? culturas[demanda.IdCultura] : null;
                     ItemDeEstoqueDTO itemDeEstoque = Cache.ItemDeEstoqueCache.Consulta(demanda.IdItemDeEstoque);

@@ -474,7 +474,7 @@ namespace RenvoLio.ViewModels
                 Detalhes.ClearAll();
                 // List change events stay off while rows are added one by one and are turned back
                 // on for a single reset at the end, so bound grids redraw once instead of once per
-                // row.
+                // row. If the load fails, finally turns them back on.
                 Detalhes.RaiseListChangedEvents = false;
                 var lavouras = PlanejamentoAgricola.ListaLavourasDTO(Login.SessionId, IdAnoAgricola, Safra).ToList();
                 foreach (var lavoura in lavouras)
@@ -499,6 +499,7 @@ namespace RenvoLio.ViewModels
             }
             finally
             {
+                Detalhes.RaiseListChangedEvents = true;
                 view.showDefaultCursor();
             }
         }

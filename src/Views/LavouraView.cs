@@ -78,7 +78,7 @@ namespace RenvoLio.Views
         /// </summary>
         public bool EditaVariedade(VariedadeDTO variedade)
         {
-            Form frm = new FEditaVariedade(variedade) { Owner = this };
+            using Form frm = new FEditaVariedade(variedade) { Owner = this };
             frm.ShowDialog();
             return frm.DialogResult == DialogResult.OK;
         }

@@ -129,6 +129,18 @@ namespace RenvoLio.Tests
         }
 
         [Fact]
+        public void LocalizarPeloGridIgnoraTeclasDeControleEDevolveOBinding()
+        {
+            var localizar = Campo<TextBox>(tela, "tbLocalizar");
+            foreach (var tecla in "pl\b\r\u0013")
+                Chama(tela, "grid_KeyPress", grid, new KeyPressEventArgs(tecla));
+            Assert.Equal("pl", localizar.Text);
+            Clica(tela, "timerLocalizar_Tick");
+            Assert.Equal(new[] { "Plantio", "Plantio" }, grid.Rows.Cast<DataGridViewRow>().Where(r => r.Visible).Select(r => (ItemDTO)r.DataBoundItem).Where(i => !i.IsLavoura).Select(i => i.Descricao));
+            Assert.False(((CurrencyManager)tela.BindingContext[grid.DataSource]).IsBindingSuspended);
+        }
+
+        [Fact]
         public void SalvaFilhaNovaDeMaeNovaEDesfaz()
         {
             var m = carrega(2, "SAFRINHA");

@@ -52,7 +52,9 @@ namespace RenvoLio.Tests
     {
         private readonly VistaDeLavouras vista = new VistaDeLavouras();
 
-        public LavourasTests(Backend backend) { }
+        private readonly Servidor.Dados dados;
+
+        public LavourasTests(Backend backend) => dados = backend.Servico.Dados;
 
         private LavourasViewModel lista(int ano, string safra = "SAFRA")
         {
@@ -112,6 +114,24 @@ namespace RenvoLio.Tests
 
             vm.Atualiza();
             Assert.Equal(new int?[] { 1, null }, vm.Detalhes.Select(d => d.IdLavoura));
+        }
+
+        [Fact]
+        public void ListaQueFalhaAoCarregarVoltaAAvisarOGrid()
+        {
+            var vm = lista(1);
+            dados.Lavouras.Add(null);
+            try
+            {
+                vm.Atualiza();
+            }
+            finally
+            {
+                dados.Lavouras.Remove(null);
+            }
+            Assert.Single(vista.Mensagens);
+            Assert.Empty(vm.Detalhes);
+            Assert.True(vm.Detalhes.RaiseListChangedEvents);
         }
 
         [Fact]
