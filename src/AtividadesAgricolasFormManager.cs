@@ -108,20 +108,20 @@ namespace RenvoLio
 		{
 			foreach (ItemDTO itemDto in itensDto)
 			{
-				ItemDTO itemMae = this.Anterior(itemDto);
+				ItemDTO itemAnterior = this.Anterior(itemDto);
 
-				if (itemMae == null)
+				if (itemAnterior == null)
 				{
 					return;
 				}
 
 				int indexItem = itemDto.ItemMae.Itens.IndexOf(itemDto);
-				int indexMae = itemDto.ItemMae.Itens.IndexOf(itemMae);
+				int indexAnterior = itemDto.ItemMae.Itens.IndexOf(itemAnterior);
 
-				itemDto.ItemMae.Itens[indexMae] = itemDto;
-				itemDto.ItemMae.Itens[indexItem] = itemMae;
+				itemDto.ItemMae.Itens[indexAnterior] = itemDto;
+				itemDto.ItemMae.Itens[indexItem] = itemAnterior;
 				itemDto.Ordem--;
-				itemMae.Ordem++;
+				itemAnterior.Ordem++;
 
 				if (itemDto.State == State.Unchanged)
 				{
@@ -136,20 +136,20 @@ namespace RenvoLio
 		{
 			foreach (ItemDTO itemDto in itensDto)
 			{
-				ItemDTO itemMae = this.Proximo(itemDto);
+				ItemDTO itemProximo = this.Proximo(itemDto);
 
-				if (itemMae == null)
+				if (itemProximo == null)
 				{
 					return;
 				}
 
 				int indexItem = itemDto.ItemMae.Itens.IndexOf(itemDto);
-				int indexMae = itemDto.ItemMae.Itens.IndexOf(itemMae);
+				int indexProximo = itemDto.ItemMae.Itens.IndexOf(itemProximo);
 
-				itemDto.ItemMae.Itens[indexMae] = itemDto;
-				itemDto.ItemMae.Itens[indexItem] = itemMae;
+				itemDto.ItemMae.Itens[indexProximo] = itemDto;
+				itemDto.ItemMae.Itens[indexItem] = itemProximo;
 				itemDto.Ordem++;
-				itemMae.Ordem--;
+				itemProximo.Ordem--;
 
 				if (itemDto.State == State.Unchanged)
 				{

@@ -275,11 +275,11 @@ namespace RenvoLio
                     // 20*0 = 100.
                     Item.CustoDaLavoura = 0M;
 
-                    foreach (var item in view.custosVariaveis.Colunas)
+                    foreach (var coluna in view.custosVariaveis.Colunas)
                     {
                         // A null amount counts as zero. The amount is looked up by the column's
                         // Index, not by its position in this loop.
-                        Item.CustoDaLavoura += item.Preco * (Item.Coeficientes[item.Index] ?? 0);
+                        Item.CustoDaLavoura += coluna.Preco * (Item.Coeficientes[coluna.Index] ?? 0);
                     }
 
                     return Item.CustoDaLavoura;

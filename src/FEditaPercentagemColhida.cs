@@ -24,14 +24,14 @@ namespace RenvoLio
         private TrackBar trkPercentagem;
 
         private List<int> IdsLavouras { get; }
-        private decimal de;
+        private decimal percentagem;
         public decimal Percentagem
         {
-            get => de;
+            get => percentagem;
             private set
             {
-                if (Equals(de, value)) return;
-                de = value;
+                if (Equals(percentagem, value)) return;
+                percentagem = value;
                 NotifyPropertyChanged(nameof(Percentagem));
             }
         }

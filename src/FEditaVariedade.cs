@@ -66,14 +66,14 @@ namespace RenvoLio
             }
 
             // Fetches every variety of the same crop from the server on each save attempt.
-            var cultura = RestClient.Get<List<DataTransfer.DTO.VariedadeDTO>>(
+            var variedadesDaCultura = RestClient.Get<List<DataTransfer.DTO.VariedadeDTO>>(
                                       "PlanejamentoAgricolaAPI/Variedades/VariedadesDaCultura", variedade.IdCultura);
 
             // The blank-name check also guards the Trim call. Names match ignoring case and outer
             // spaces, so " ab" collides with "AB". The variety's own Id is excluded, so an
             // unchanged name passes.
             if (!String.IsNullOrWhiteSpace(variedade.Nome)
-                && cultura.Where(v => v.Nome.Trim().ToUpper() == variedade.Nome.Trim().ToUpper() && v.Id != variedade.Id)
+                && variedadesDaCultura.Where(v => v.Nome.Trim().ToUpper() == variedade.Nome.Trim().ToUpper() && v.Id != variedade.Id)
                            .Any())
             {
                 mensagens.AppendLine("Nome já utilizado!");
@@ -93,13 +93,13 @@ namespace RenvoLio
             {
 
                 valida();
-                var id = RestClient.Post<DataTransfer.DTO.IdentificadorDTO>(
+                var identificador = RestClient.Post<DataTransfer.DTO.IdentificadorDTO>(
                                       "PlanejamentoAgricolaAPI/Variedades/Salva", variedade);
 
                 // Gives the caller's DTO the Id and TimeStamp the server returned, including the
                 // Id of a newly created variety.
-                variedade.Id = id.Id;
-                variedade.TimeStamp = id.TimeStamp;
+                variedade.Id = identificador.Id;
+                variedade.TimeStamp = identificador.TimeStamp;
 
                 this.DialogResult = DialogResult.OK;
             }

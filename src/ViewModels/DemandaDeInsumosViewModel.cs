@@ -205,11 +205,11 @@ namespace RenvoLio.ViewModels
                 SelectableList filtros = filterManager.GetOptions(nomeDaPropriedade);
                 // The view edits a copy. Cancelling leaves the manager's options unchanged, and
                 // only on confirmation is the copy written back into the original list.
-                SelectableList filtrosAterados = CloneObject<SelectableList>.Clone(filtros);
-                if (!view.SelecionaOpcoesDeAutoFiltro(filtrosAterados)) return;
+                SelectableList filtrosAlterados = CloneObject<SelectableList>.Clone(filtros);
+                if (!view.SelecionaOpcoesDeAutoFiltro(filtrosAlterados)) return;
 
                 // pega de volta apenas os filtros selecionados
-                CloneObject<SelectableList>.Clone(filtrosAterados, ref filtros);
+                CloneObject<SelectableList>.Clone(filtrosAlterados, ref filtros);
 
                 filterManager.ApplyFilters();
                 // Filtering rebuilds the visible list and adds a new summary row, then clears the

@@ -88,12 +88,12 @@ namespace IxsaVan.generico
 
             void novaPagina()
             {
-                var pdf = documento.AddPage();
-                pdf.Size = PdfSharpCore.PageSize.A4;
-                pdf.Orientation = paisagem ? PdfSharpCore.PageOrientation.Landscape : PdfSharpCore.PageOrientation.Portrait;
+                var folha = documento.AddPage();
+                folha.Size = PdfSharpCore.PageSize.A4;
+                folha.Orientation = paisagem ? PdfSharpCore.PageOrientation.Landscape : PdfSharpCore.PageOrientation.Portrait;
                 g?.Dispose();
-                g = XGraphics.FromPdfPage(pdf);
-                largura = pdf.Width.Point - 2 * margem;
+                g = XGraphics.FromPdfPage(folha);
+                largura = folha.Width.Point - 2 * margem;
                 escala = largura / Math.Max(1, colunas.Sum(c => c.Width));
                 y = margem;
                 g.DrawString(titulo ?? "", fonteTitulo, XBrushes.Black, new XRect(margem, y, largura, 18), XStringFormats.CenterLeft);
@@ -103,7 +103,7 @@ namespace IxsaVan.generico
                     celula(subtitulo, margem - 2, largura + 4, fonte, DataGridViewContentAlignment.MiddleLeft);
                     y += altura;
                 }
-                var rodape = pdf.Height.Point - margem;
+                var rodape = folha.Height.Point - margem;
                 g.DrawString(aplicativo + " - " + DateTime.Now.ToString("g"), fonte, XBrushes.Gray, new XRect(margem, rodape, largura, altura), XStringFormats.CenterLeft);
                 g.DrawString("Página " + ++pagina, fonte, XBrushes.Gray, new XRect(margem, rodape, largura, altura), XStringFormats.CenterRight);
                 y += 6;
