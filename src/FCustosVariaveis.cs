@@ -32,14 +32,12 @@ namespace RenvoLio
             // Adds the DTO's NomeDaContaContabil to the window title.
             Text += " - " + custosVariaveis.NomeDaContaContabil;
 
-            // The columns at 3, 4 and 5 are renamed before any input column is inserted. Past that
-            // point, 4 and 5 would point at input columns instead. The line breaks rely on header
-            // WrapMode being True.
-            grid.Columns[3].HeaderText = "Área\r\n(" + custosVariaveis.UnidadeDeArea + ")";
+            // The line breaks rely on header WrapMode being True.
+            AreaDaLavoura.HeaderText = "Área\r\n(" + custosVariaveis.UnidadeDeArea + ")";
 
             // The cost column header follows the DTO's area unit.
-            grid.Columns[4].HeaderText = "Custo/" + custosVariaveis.UnidadeDeArea + "\r\n(R$)";
-            grid.Columns[5].HeaderText = "Custo Total\r\n(R$)";
+            CustoDaLavoura.HeaderText = "Custo/" + custosVariaveis.UnidadeDeArea + "\r\n(R$)";
+            CustoTotal.HeaderText = "Custo Total\r\n(R$)";
 
             for (var index = 0; index < custosVariaveis.Colunas.Count; index++)
             {

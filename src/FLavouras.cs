@@ -12,7 +12,7 @@ namespace RenvoLio
 {
     /// <summary>
     /// The planting list: the year and season filter, the grid with its totals row last, and the
-    /// planting jobs of LavourasViewModel.
+    /// planting commands of LavourasViewModel.
     /// </summary>
     public class FLavouras : GRBase.generico.GenericFormChild, ILavourasView
     {

@@ -177,8 +177,7 @@ namespace RenvoLio.ViewModels
                 // The dialog edits a clone, so a cancelled dialog leaves the live filter options
                 // untouched.
                 var clonedOption = CloneObject<SelectableList>.Clone(options);
-                var dialogResult = view.SelecionaOpcoesDeAutoFiltro(clonedOption);
-                if (!dialogResult) return;
+                if (!view.SelecionaOpcoesDeAutoFiltro(clonedOption)) return;
                 // Copies the confirmed choices back into the options held by filterManager, which
                 // the next step then applies.
                 CloneObject<SelectableList>.Clone(clonedOption, ref options);

@@ -1,5 +1,4 @@
 using DataTransfer.DTO;
-using Domain.entity;
 using Domain.selectable;
 using Domain.service;
 using Facilities.Caches;
@@ -278,7 +277,7 @@ namespace RenvoLio.ViewModels
                 filterManager.AddData(Detalhes[Detalhes.Count - 2]);
                 // Clearing the local plot cache makes the next reader reload it, so other screens
                 // pick up the change.
-                Facilities.Caches.CacheLocal.Lavouras = (List<Lavoura>) null;
+                Facilities.Caches.CacheLocal.Lavouras = null;
             }
             catch (Exception excecao)
             {
